@@ -160,9 +160,9 @@ namespace SimplestImageViewer.Controllers
                     Logger.Print(LogLevel.Debug, "(Worker Thread) dropped object is directory.");
 
                     List<OpenedImage> tmpfile = new();
-                    // Counts image files only, while Files below counts every file, so Current can
-                    // finish below Files.
+                    // Counts image files only, as Files below does.
                     int loadedFileIndex = 0;
+                    int imageFileCount = droppedDir.GetFiles().Count(x => x.IsImageFile());
 
                     foreach (var finfo in droppedDir.GetFiles())
                     {
@@ -187,7 +187,7 @@ namespace SimplestImageViewer.Controllers
                                 // ビューモデルの更新
                                 vm.LoadingProgress = new()
                                 {
-                                    Files = droppedDir.GetFiles().Length,
+                                    Files = imageFileCount,
                                     Current = loadedFileIndex,
                                     LastLoaded = finfo.Name,
                                 };
@@ -235,6 +235,12 @@ namespace SimplestImageViewer.Controllers
                     // ビューモデルの取得
                     MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
 
+                    // The folder's spread is set first, so the page list is built for it.
+                    if (droppedDir.Exists && Config.SetSpreadWhenFolder)
+                    {
+                        vm.PageSpread = Config.PageSpreadWhenFolder;
+                    }
+
                     // ページ情報の取得
                     List<PageListItem> pages = CreatePageList(images, vm.PageSpread);
 
@@ -242,13 +248,6 @@ namespace SimplestImageViewer.Controllers
                     vm.Images = images;
                     vm.PageListItems = pages;
                     vm.PageIndex = 0;
-
-                    // Spread is switched after the page list was built with the old spread value,
-                    // so the list may not match the new mode.
-                    if (droppedDir.Exists && Config.SetSpreadWhenFolder)
-                    {
-                        vm.PageSpread = Config.PageSpreadWhenFolder;
-                    }
 
                     // 更新通知
                     wnd.UpdateViewModel(vm);
