@@ -2,6 +2,7 @@ using clUtils.log;
 using SimplestImageViewer.Controllers;
 using SimplestImageViewer.Utils;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text.Json;
 using Xunit;
 
@@ -54,6 +55,20 @@ namespace SimplestImageViewer.Tests
             Assert.Equal(JsonSerializer.Serialize(new AppConfig()), JsonSerializer.Serialize(conf));
             Assert.Equal(PageTransitionSide.Right, conf.TransitionSideSingle);
             Assert.Equal(PageTransitionSide.Left, conf.TransitionSideRtL);
+        }
+
+        [Fact]
+        public void EverySpreadModeGoesThroughTheDataContractSerializer()
+        {
+            DataContractSerializer serializer = new(typeof(PageSpreadEnum));
+            foreach (PageSpreadEnum spread in Enum.GetValues<PageSpreadEnum>())
+            {
+                using MemoryStream stream = new();
+                serializer.WriteObject(stream, spread);
+                stream.Position = 0;
+
+                Assert.Equal(spread, serializer.ReadObject(stream));
+            }
         }
 
         [Fact]

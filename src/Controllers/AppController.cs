@@ -49,120 +49,27 @@ namespace SimplestImageViewer.Controllers
         /// <param name="droppedPath">対象のフォルダかファイルのパス</param>
         public void OpenFile(MainWindow wnd, string droppedPath)
         {
-            // Each PrintPush must be matched by the PrintPop at the end of the method.
+            // Each PrintPush must be matched by the PrintPop in the finally block.
             Logger.PrintPush(LogLevel.Debug, $"Open File. {droppedPath}");
-
-            // 開いたファイル
-            List<OpenedImage> images = new();
-
-            // ドロップされたパス情報を読んで、フォルダかファイルかを判定する
-            DirectoryInfo droppedDir = new(droppedPath);
-            // A path that is not an existing directory is treated as a file, including a path that
-            // does not exist at all.
-            if (droppedDir.Exists)
+            try
             {
-                // ドロップされたのがフォルダの場合
-
-                // フォルダ内のファイルを全部読む
-                Logger.Print(LogLevel.Debug, "dropped object is directory.");
-
-                // Only FileInfo entries are recorded here; no pixels are read until a page is
-                // shown.
-                List<OpenedImage> tmpfile = new();
-
-                foreach (var finfo in droppedDir.GetFiles())
-                {
-                    // ファイルが画像かどうか判定し読み込みをする
-                    if (finfo.IsImageFile())
-                    {
-                        tmpfile.Add(new()
-                        {
-                            Path = finfo,
-                            OpenImage = null,
-                        });
-                    }
-                }
-                // The count covers image files only; other files in the folder are skipped.
-                Logger.Print(LogLevel.Debug, $"directory has {tmpfile.Count} files.");
-
-                // ファイルを名前や拡張子でソートする
-                images = tmpfile
-                            .OrderBy(x => x.Path.Extension)
-                            .OrderBy(x => x.Path.Name)
-                            .ToList();
-            }
-            else
-            {
-                // ドロップされたファイルの場合
-
-                // 単一ファイルのみ読む
-                Logger.Print(LogLevel.Debug, "dropped object is file.");
-
-                // A lone file that is not an image leaves the viewer with no pages.
-                if (new FileInfo(droppedPath).IsImageFile())
-                {
-                    // ファイルが画像かどうか判定し読み込みをする
-                    OpenedImage oimg = new()
-                    {
-                        Path = new FileInfo(droppedPath),
-                        OpenImage = null,
-                    };
-
-                    images = new List<OpenedImage>() { oimg };
-                }
-                else
-                {
-                    // 画像以外の場合は開くファイルはない
-                    images = new List<OpenedImage>();
-                }
-            }
-
-            // ビューモデルの取得
-            MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
-
-            // ページ情報の取得
-            List<PageListItem> pages = CreatePageList(images, vm.PageSpread);
-
-            // ビューモデルの更新
-            vm.Images = images;
-            // Images and PageListItems are replaced together because page entries hold indexes
-            // into Images.
-            vm.PageListItems = pages;
-            // The view always resets to the first page after a new open.
-            vm.PageIndex = 0;
-
-            Logger.PrintPop();
-        }
-
-        /// <summary>
-        /// D&D等によって指定されたファイルを非同期で開く
-        /// </summary>
-        /// <param name="wnd">表示対象のウィンドウ</param>
-        /// <param name="droppedPath">対象のフォルダかファイルのパス</param>
-        public void OpenFileAsync(MainWindow wnd, string droppedPath)
-        {
-            // The scan runs on a worker thread so a large folder does not freeze the window; every
-            // view model change goes through the Dispatcher.
-            Thread loadThread = new Thread(new ThreadStart(() =>
-            {
-                Logger.PrintPush(LogLevel.Debug, $"(Worker Thread) Open File Async. {droppedPath}");
-
                 // 開いたファイル
                 List<OpenedImage> images = new();
 
                 // ドロップされたパス情報を読んで、フォルダかファイルかを判定する
                 DirectoryInfo droppedDir = new(droppedPath);
+                // A path that is not an existing directory is treated as a file, including a path that
+                // does not exist at all.
                 if (droppedDir.Exists)
                 {
                     // ドロップされたのがフォルダの場合
 
                     // フォルダ内のファイルを全部読む
-                    Logger.Print(LogLevel.Debug, "(Worker Thread) dropped object is directory.");
+                    Logger.Print(LogLevel.Debug, "dropped object is directory.");
 
+                    // Only FileInfo entries are recorded here; no pixels are read until a page is
+                    // shown.
                     List<OpenedImage> tmpfile = new();
-                    // Counts image files only, as Files below does.
-                    int loadedFileIndex = 0;
-                    int imageFileCount = droppedDir.GetFiles().Count(x => x.IsImageFile());
 
                     foreach (var finfo in droppedDir.GetFiles())
                     {
@@ -174,30 +81,10 @@ namespace SimplestImageViewer.Controllers
                                 Path = finfo,
                                 OpenImage = null,
                             });
-                            Logger.Print(LogLevel.Debug, $"(Worker Thread) Loaded {finfo.Name}");
-
-                            loadedFileIndex++;
-                            // Invoke blocks the worker until the UI thread has applied each
-                            // progress update.
-                            wnd.Dispatcher.Invoke(() =>
-                            {
-                                // ビューモデルの取得
-                                MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
-
-                                // ビューモデルの更新
-                                vm.LoadingProgress = new()
-                                {
-                                    Files = imageFileCount,
-                                    Current = loadedFileIndex,
-                                    LastLoaded = finfo.Name,
-                                };
-
-                                // 更新通知
-                                wnd.UpdateViewModel(vm);
-                            });
                         }
                     }
-                    Logger.Print(LogLevel.Debug, $"(Worker Thread) directory has {tmpfile.Count} files.");
+                    // The count covers image files only; other files in the folder are skipped.
+                    Logger.Print(LogLevel.Debug, $"directory has {tmpfile.Count} files.");
 
                     // ファイルを名前や拡張子でソートする
                     images = tmpfile
@@ -210,8 +97,9 @@ namespace SimplestImageViewer.Controllers
                     // ドロップされたファイルの場合
 
                     // 単一ファイルのみ読む
-                    Logger.Print(LogLevel.Debug, "(Worker Thread) dropped object is file.");
+                    Logger.Print(LogLevel.Debug, "dropped object is file.");
 
+                    // A lone file that is not an image leaves the viewer with no pages.
                     if (new FileInfo(droppedPath).IsImageFile())
                     {
                         // ファイルが画像かどうか判定し読み込みをする
@@ -230,30 +118,156 @@ namespace SimplestImageViewer.Controllers
                     }
                 }
 
-                wnd.Dispatcher.Invoke(() =>
-                {
-                    // ビューモデルの取得
-                    MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
+                // ビューモデルの取得
+                MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
 
-                    // The folder's spread is set first, so the page list is built for it.
-                    if (droppedDir.Exists && Config.SetSpreadWhenFolder)
+                // ページ情報の取得
+                List<PageListItem> pages = CreatePageList(images, vm.PageSpread);
+
+                // ビューモデルの更新
+                vm.Images = images;
+                // Images and PageListItems are replaced together because page entries hold indexes
+                // into Images.
+                vm.PageListItems = pages;
+                // The view always resets to the first page after a new open.
+                vm.PageIndex = 0;
+            }
+            finally
+            {
+                Logger.PrintPop();
+            }
+        }
+
+        /// <summary>
+        /// D&D等によって指定されたファイルを非同期で開く
+        /// </summary>
+        /// <param name="wnd">表示対象のウィンドウ</param>
+        /// <param name="droppedPath">対象のフォルダかファイルのパス</param>
+        public void OpenFileAsync(MainWindow wnd, string droppedPath)
+        {
+            // The scan runs on a worker thread so a large folder does not freeze the window; every
+            // view model change goes through the Dispatcher.
+            Thread loadThread = new Thread(new ThreadStart(() =>
+            {
+                Logger.PrintPush(LogLevel.Debug, $"(Worker Thread) Open File Async. {droppedPath}");
+                try
+                {
+                    // 開いたファイル
+                    List<OpenedImage> images = new();
+
+                    // ドロップされたパス情報を読んで、フォルダかファイルかを判定する
+                    DirectoryInfo droppedDir = new(droppedPath);
+                    if (droppedDir.Exists)
                     {
-                        vm.PageSpread = Config.PageSpreadWhenFolder;
+                        // ドロップされたのがフォルダの場合
+
+                        // フォルダ内のファイルを全部読む
+                        Logger.Print(LogLevel.Debug, "(Worker Thread) dropped object is directory.");
+
+                        List<OpenedImage> tmpfile = new();
+                        // Counts image files only, as Files below does.
+                        int loadedFileIndex = 0;
+                        int imageFileCount = droppedDir.GetFiles().Count(x => x.IsImageFile());
+
+                        foreach (var finfo in droppedDir.GetFiles())
+                        {
+                            // ファイルが画像かどうか判定し読み込みをする
+                            if (finfo.IsImageFile())
+                            {
+                                tmpfile.Add(new()
+                                {
+                                    Path = finfo,
+                                    OpenImage = null,
+                                });
+                                Logger.Print(LogLevel.Debug, $"(Worker Thread) Loaded {finfo.Name}");
+
+                                loadedFileIndex++;
+                                // Invoke blocks the worker until the UI thread has applied each
+                                // progress update.
+                                wnd.Dispatcher.Invoke(() =>
+                                {
+                                    // ビューモデルの取得
+                                    MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
+
+                                    // ビューモデルの更新
+                                    vm.LoadingProgress = new()
+                                    {
+                                        Files = imageFileCount,
+                                        Current = loadedFileIndex,
+                                        LastLoaded = finfo.Name,
+                                    };
+
+                                    // 更新通知
+                                    wnd.UpdateViewModel(vm);
+                                });
+                            }
+                        }
+                        Logger.Print(LogLevel.Debug, $"(Worker Thread) directory has {tmpfile.Count} files.");
+
+                        // ファイルを名前や拡張子でソートする
+                        images = tmpfile
+                                    .OrderBy(x => x.Path.Extension)
+                                    .OrderBy(x => x.Path.Name)
+                                    .ToList();
+                    }
+                    else
+                    {
+                        // ドロップされたファイルの場合
+
+                        // 単一ファイルのみ読む
+                        Logger.Print(LogLevel.Debug, "(Worker Thread) dropped object is file.");
+
+                        if (new FileInfo(droppedPath).IsImageFile())
+                        {
+                            // ファイルが画像かどうか判定し読み込みをする
+                            OpenedImage oimg = new()
+                            {
+                                Path = new FileInfo(droppedPath),
+                                OpenImage = null,
+                            };
+
+                            images = new List<OpenedImage>() { oimg };
+                        }
+                        else
+                        {
+                            // 画像以外の場合は開くファイルはない
+                            images = new List<OpenedImage>();
+                        }
                     }
 
-                    // ページ情報の取得
-                    List<PageListItem> pages = CreatePageList(images, vm.PageSpread);
+                    wnd.Dispatcher.Invoke(() =>
+                    {
+                        // ビューモデルの取得
+                        MainWindowViewModel vm = wnd.DataContext as MainWindowViewModel;
 
-                    // ビューモデルの更新
-                    vm.Images = images;
-                    vm.PageListItems = pages;
-                    vm.PageIndex = 0;
+                        // The folder's spread is set first, so the page list is built for it.
+                        if (droppedDir.Exists && Config.SetSpreadWhenFolder)
+                        {
+                            vm.PageSpread = Config.PageSpreadWhenFolder;
+                        }
 
-                    // 更新通知
-                    wnd.UpdateViewModel(vm);
-                });
+                        // ページ情報の取得
+                        List<PageListItem> pages = CreatePageList(images, vm.PageSpread);
 
-                Logger.PrintPop();
+                        // ビューモデルの更新
+                        vm.Images = images;
+                        vm.PageListItems = pages;
+                        vm.PageIndex = 0;
+
+                        // 更新通知
+                        wnd.UpdateViewModel(vm);
+                    });
+                }
+                catch (Exception e) when (e is IOException or UnauthorizedAccessException)
+                {
+                    // A folder that cannot be read, such as one without read permission, leaves the
+                    // view as it was.
+                    Logger.Print(LogLevel.Error, "(Worker Thread) Open file failed. " + e.Message);
+                }
+                finally
+                {
+                    Logger.PrintPop();
+                }
             }));
 
             // スレッド起動

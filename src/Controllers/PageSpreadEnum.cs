@@ -11,16 +11,19 @@ namespace SimplestImageViewer.Controllers
         /// <summary>
         /// 1ページ表示
         /// </summary>
+        [EnumMember]
         Single,
 
         /// <summary>
         /// 見開き表示 - 左から右へページが進む
         /// </summary>
+        [EnumMember]
         SpreadLtR,
 
         /// <summary>
         /// 見開き表示 - 右から左へページが進む
         /// </summary>
+        [EnumMember]
         SpreadRtL
     }
 }
