@@ -760,7 +760,7 @@ namespace SimplestImageViewer.Controllers
         /// <param name="conf">保存する設定</param>
         public void SaveConfig(AppConfig conf)
         {
-            using BinaryWriter bw = new(new FileStream(Path.Combine(GetConfDir(createIfNoeExists: true).FullName, CONF_FILE_NAME), FileMode.Create));
+            using BinaryWriter bw = new(new FileStream(Path.Combine(GetConfDir(createIfNotExists: true).FullName, CONF_FILE_NAME), FileMode.Create));
             // FileMode.Create truncates the old file, so the new JSON fully replaces it.
             byte[] bytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(conf, new System.Text.Json.JsonSerializerOptions() { WriteIndented = true }); ;
             bw.Write(bytes);
@@ -769,13 +769,13 @@ namespace SimplestImageViewer.Controllers
         /// <summary>
         /// 設定ファイルのパスを取得する
         /// </summary>
-        /// <param name="createIfNoeExists">ディレクトリがない場合は作る</param>
+        /// <param name="createIfNotExists">ディレクトリがない場合は作る</param>
         /// <returns>取得した設定ファイルのパス</returns>
-        private DirectoryInfo GetConfDir(bool createIfNoeExists = false)
+        private DirectoryInfo GetConfDir(bool createIfNotExists = false)
         {
             var ret = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), CONF_PATH));
             // The directory is created only when saving; reading never creates it.
-            if (!ret.Exists & createIfNoeExists)
+            if (!ret.Exists & createIfNotExists)
             {
                 ret.Create();
             }
