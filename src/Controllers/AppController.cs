@@ -762,7 +762,7 @@ namespace SimplestImageViewer.Controllers
         {
             using BinaryWriter bw = new(new FileStream(Path.Combine(GetConfDir(createIfNotExists: true).FullName, CONF_FILE_NAME), FileMode.Create));
             // FileMode.Create truncates the old file, so the new JSON fully replaces it.
-            byte[] bytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(conf, new System.Text.Json.JsonSerializerOptions() { WriteIndented = true }); ;
+            byte[] bytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(conf, new System.Text.Json.JsonSerializerOptions() { WriteIndented = true });
             bw.Write(bytes);
         }
 
